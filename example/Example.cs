@@ -9,7 +9,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Example
 {
-    public GameObject camera, player, trigger, controller, canvas;
+    public GameObject camera, player, trigger, canvas;
     public PlayerBehaviour playerBehaviour;
     public Score score;
     public restart restart;
@@ -62,7 +62,7 @@ public class Example
                 obstacle.AddComponent<BoxCollider>();
             }
 
-        controller = new GameObject("Obstacles");
+        var controller = new GameObject("Obstacles");
         var obstacles = controller.AddComponent<obstaculosBehaviour>();
         obstacles.impactito = trigger;
         obstacles.player = playerBehaviour;

@@ -27,10 +27,9 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
-        public Vector3 center;
         public Vector3 size = new Vector3(1, 1, 1);
 
-        internal float Middle(int axis) => transform.position[axis] + center[axis];
+        internal float Middle(int axis) => transform.position[axis];
         internal float Min(int axis) => Middle(axis) - size[axis] / 2;
         internal float Max(int axis) => Middle(axis) + size[axis] / 2;
     }
