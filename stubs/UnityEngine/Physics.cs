@@ -29,9 +29,8 @@ namespace UnityEngine
     {
         public Vector3 size = new Vector3(1, 1, 1);
 
-        internal float Middle(int axis) => transform.position[axis];
-        internal float Min(int axis) => Middle(axis) - size[axis] / 2;
-        internal float Max(int axis) => Middle(axis) + size[axis] / 2;
+        internal float Min(int axis) => transform.position[axis] - size[axis] / 2;
+        internal float Max(int axis) => transform.position[axis] + size[axis] / 2;
     }
 
     public class Collision
@@ -70,7 +69,7 @@ namespace UnityEngine
                     now.Add((box, other));
                     if (!box.isTrigger && !other.isTrigger)
                     {
-                        body.transform.position[axis] += box.Middle(axis) >= other.Middle(axis) ? depth : -depth;
+                        body.transform.position[axis] += body.transform.position[axis] >= other.transform.position[axis] ? depth : -depth;
                         body.velocity[axis] = 0;
                     }
                 }
