@@ -46,8 +46,8 @@ public class obstaculosBehaviour : MonoBehaviour
 
 
             // Un poco mas de obstaculos despues de x velocidad 
-            int aux = Random.Range(1, 100);
-            if (player.velocidad > 15 && aux >=50)
+            int aux = Random.Range(1, 101);
+            if (player.velocidad < -15 && aux >=50)
             {
                 int random2 = Random.Range(1, 15);
                 obstaculo1[random2].transform.position = impactito.transform.position + 
